@@ -54,7 +54,7 @@ namespace LogOffScriptBuilder
             complete.NextText = Resources.CompleteButton;
 
             server.CloseFromNext += (sender, e) =>
-                Check(sender, e, !dcCheck.Checked && primaryText.Text.Length == 0, Resources.SpecifyDestinationSvrName);
+                Check(sender, e, dcCheck.Checked && primaryText.Text.Length == 0, Resources.SpecifyDestinationSvrName);
             account.CloseFromNext += (sender, e) =>
                 Check(sender, e, netUseCheck.Checked && accountText.Text.Length == 0, Resources.EnterAccount);
             folder.CloseFromNext += (sender, e) =>

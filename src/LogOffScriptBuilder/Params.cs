@@ -17,9 +17,9 @@ namespace LogOffScriptBuilder
         /// </summary>
         public string ServerName1
         {
-            // When IsWriteDC is true this returns an empty string, whatever was set, so the stored
-            // name is kept but never exposed.
-            get { return IsWriteDC ? String.Empty : serverName1; }
+            // Same rule as AccountName: the name reaches templates only when IsWriteDC is set,
+            // otherwise empty.
+            get { return IsWriteDC ? serverName1 : String.Empty; }
             set { serverName1 = value; }
         }
 

@@ -18,24 +18,24 @@ public class ConvertTemplateTests
     [Fact]
     public void BatConnectsEachServerWithTheAccountAndLog()
     {
-        Params param = new Params { logTypeName = "bat", ServerName1 = "srv1", ServerName2 = "srv2",
+        Params param = new Params { logTypeName = "bat", ServerName1 = "srv1", ServerName2 = "srv2", IsWriteDC = true,
             IsUseNetUse = true, AccountName = @"dom\us""er", Passwd = @"p""w", IsWriteLocalLog = true };
-        Assert.Equal(@"net use ""\\srv1"" ""p""""w"" /user:""dom\us""""er""" + Log + "\n"
+        Assert.Equal("net use * /delete /y" + Log + "\n" + @"net use ""\\srv1"" ""p""""w"" /user:""dom\us""""er""" + Log + "\n"
             + @"net use ""\\srv2"" ""p""""w"" /user:""dom\us""""er""" + Log + "\n", Run(param));
     }
 
     [Fact]
-    public void BatWithDisconnectDropsThePrimaryServer()
+    public void BatWithoutDisconnectDropsThePrimaryServer()
     {
         Params param = new Params { logTypeName = "bat", ServerName1 = "srv1", ServerName2 = "srv2",
-            IsWriteDC = true, AccountName = "user", Passwd = "pw" };
-        Assert.Equal("net use * /delete /y\n" + @"net use ""\\srv2""" + "\n", Run(param));
+            AccountName = "user", Passwd = "pw" };
+        Assert.Equal(@"net use ""\\srv2""" + "\n", Run(param));
     }
 
     [Fact]
     public void RegHoldsTheSettingsAsValues()
     {
-        Params param = new Params { logTypeName = "reg", ServerName1 = "srv1", ServerName2 = "",
+        Params param = new Params { logTypeName = "reg", ServerName1 = "srv1", ServerName2 = "", IsWriteDC = true,
             IsUseNetUse = true, AccountName = @"dom\user", Passwd = @"p""w", IsWriteLocalLog = true };
         Assert.Equal(@"Windows Registry Editor Version 5.00
 
@@ -44,7 +44,7 @@ public class ConvertTemplateTests
 ""ServerName2""=""""
 ""AccountName""=""dom\\user""
 ""Passwd""=""p\""w""
-""IsWriteDC""=dword:00000000
+""IsWriteDC""=dword:00000001
 ""IsUseNetUse""=dword:00000001
 ""IsWriteLocalLog""=dword:00000001
 ".Replace("\r\n", "\n"), Run(param));

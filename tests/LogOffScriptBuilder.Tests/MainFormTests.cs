@@ -22,11 +22,12 @@ public class MainFormTests
         using (MainForm form = new MainForm())
         {
             form.primaryText.Text = "srv1";
+            form.dcCheck.Checked = true;
             form.netUseCheck.Checked = true;
             form.accountText.Text = "user1";
             form.passwdText.Text = "pw";
             string folder = Finish(form);
-            Assert.Equal(@"net use ""\\srv1"" ""pw"" /user:""user1""" + "\n", File.ReadAllText(Path.Combine(folder, "LogOff.bat")));
+            Assert.Equal("net use * /delete /y\n" + @"net use ""\\srv1"" ""pw"" /user:""user1""" + "\n", File.ReadAllText(Path.Combine(folder, "LogOff.bat")));
         }
     }
 
@@ -36,12 +37,12 @@ public class MainFormTests
         using (MainForm form = new MainForm())
         {
             form.regRadio.Checked = true;
-            form.primaryText.Text = "srv1";
+            form.secondaryText.Text = "srv2";
             form.encodeCheck.Checked = true;
             string folder = Finish(form);
             byte[] bytes = File.ReadAllBytes(Path.Combine(folder, "LogOff.reg"));
             Assert.Equal(new byte[] { 0xFF, 0xFE }, bytes.Take(2));
-            Assert.Contains(@"""ServerName1""=""srv1""", Encoding.Unicode.GetString(bytes));
+            Assert.Contains(@"""ServerName2""=""srv2""", Encoding.Unicode.GetString(bytes));
         }
     }
 }
